@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace Zalvotia.Ics.MixingPile.Web.Pages.MixingPile.Records.MixingPileDayReport;
+
+public class IndexModel : MixingPilePageModel
+{
+    public virtual Task OnGetAsync()
+    {
+        return Task.CompletedTask;
+    }
+}
