@@ -9,6 +9,6 @@ public static class IcsMixingPileWebExtensions
     /// </summary>
     public static string GetVueApplicationLayout(this ITheme theme)
     {
-        return "~/Layouts/MixingPile/VueApplicationSSO.cshtml";
+        return "~/Layouts/Production/VueApplicationSSO.cshtml";
     }
 }

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.MixingPile.Localization;
+
+public class MixingPileResource
+{
+}

@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.MixingPile.Records;
+
+public enum MixingPileRunState
+{
+    Down = 1,
+    Up = 2
+}

@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.MixingPile.SignalR;
+
+public class MixingPileSignalRModule : AbpModule
+{
+}
