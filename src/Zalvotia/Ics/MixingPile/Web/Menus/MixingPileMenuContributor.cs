@@ -102,7 +102,7 @@ public class MixingPileMenuContributor : IMenuContributor
             group.AddItem(new ApplicationMenuItem(
                 "MixingPile.MixingPileRecord",
                 l["Menu:MixingPileRecordImport"],
-                $"/MixingPile/Records/PLImport"));
+                $"/MixingPile/Records/MixingPileRecord/PLImport"));
         }
 
         if (group.Items.Any())

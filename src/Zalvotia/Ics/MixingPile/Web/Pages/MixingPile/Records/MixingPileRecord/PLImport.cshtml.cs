@@ -88,7 +88,7 @@ public class PLImportModel : MixingPilePageModel
             DateTime lastDateTime = DateTime.MinValue;
             
             List<GenerateRecordDto> records = new List<GenerateRecordDto>();
-            for (int i = firstRow; i < lastRow; i++)
+            for (int i = firstRow; i <= lastRow; i++)
             {
                 Logger.LogInformation("[{0}]",i);
                 var row = sheet.GetRow(i);
