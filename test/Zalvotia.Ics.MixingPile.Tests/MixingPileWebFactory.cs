@@ -1,5 +1,7 @@
+using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Zalvotia.Ics.MixingPile.Tests;
 
@@ -20,6 +22,20 @@ public class MixingPileWebFactory : WebApplicationFactory<Program>
     }
 
     public HttpClient CreateBrowser() => CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+
+    /// <summary>Runs an action on a service of the host, in a scope of its own.</summary>
+    public async Task<TResult> WithServiceAsync<TService, TResult>(Func<TService, Task<TResult>> action)
+    {
+        using var scope = Services.CreateScope();
+        return await action(scope.ServiceProvider.GetRequiredService<TService>());
+    }
+
+    /// <summary>The antiforgery token of the form on a page, read as a browser would.</summary>
+    public static async Task<string> GetAntiforgeryTokenAsync(HttpClient browser, string url)
+    {
+        var html = await browser.GetStringAsync(url);
+        return Regex.Match(html, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+    }
 
     protected override void Dispose(bool disposing)
     {

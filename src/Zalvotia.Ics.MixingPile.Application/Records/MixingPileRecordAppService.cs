@@ -36,7 +36,7 @@ public class MixingPileRecordAppService : IMixingPileRecordAppService, ITransien
 
     private static MixingPileRecord GenerateRecord(GenerateRecordDto d)
     {
-        double length = d.ConstructionStakeLong, emptyDepth = d.AirMixDepth;
+        double length = (double)(decimal)d.ConstructionStakeLong, emptyDepth = (double)(decimal)d.AirMixDepth;
         var record = new MixingPileRecord
         {
             Id = Guid.NewGuid(),
@@ -78,16 +78,16 @@ public class MixingPileRecordAppService : IMixingPileRecordAppService, ITransien
                         Depth = Round(depth),
                         DownUpSpeed = speed,
                         DownUpStatus = status,
-                        Ashquantity = Round(ash),
-                        Pulpvolume = Round(pulp),
-                        Flow = Round(pulp / minutes)
+                        Ashquantity = (float)ash,
+                        Pulpvolume = (float)pulp,
+                        Flow = (float)(pulp / minutes)
                     });
                 }
             }
         }
 
         record.EndTime = time;
-        record.SumTime = (int)(time - record.BeginTime).TotalSeconds;
+        record.SumTime = (int)Math.Round((time - record.BeginTime).TotalSeconds);
         record.SumAshquantity = Round(record.Details.Sum(x => (double)x.Ashquantity));
         record.SumPulpvolume = Round(record.Details.Sum(x => (double)x.Pulpvolume));
         record.AverageAshquantity = record.SumDepth == 0 ? 0 : Round(record.SumAshquantity / record.SumDepth);

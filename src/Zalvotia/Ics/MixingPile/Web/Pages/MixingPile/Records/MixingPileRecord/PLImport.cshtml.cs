@@ -179,7 +179,7 @@ public class PLImportModel : MixingPilePageModel
             case CellType.Numeric: // 数值型
                 if (NPOI.SS.UserModel.DateUtil.IsCellDateFormatted(cell))
                 {
-                    return cell.DateCellValue;
+                    return cell.DateCellValue.Value;
                 }
                 return DateTime.MinValue;
             default:
