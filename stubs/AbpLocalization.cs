@@ -1,6 +1,7 @@
 // Stand-in for the ABP package Volo.Abp.Localization: a resource registered with the folder of its
 // JSON files ({"culture": ..., "texts": {key: text}}) in the virtual file system, read through
 // IStringLocalizer<T> and IHtmlLocalizer<T>; a missing key reads as itself.
+using System.Collections.Concurrent;
 using System.Text.Json;
 using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Localization;
@@ -39,6 +40,7 @@ public class AbpStringLocalizerFactory : IStringLocalizerFactory
 {
     private readonly AbpLocalizationOptions _options;
     private readonly IFileProvider _files;
+    private readonly ConcurrentDictionary<Type, IStringLocalizer> _localizers = new();
 
     public AbpStringLocalizerFactory(IOptions<AbpLocalizationOptions> options, IOptions<AbpVirtualFileSystemOptions> fileSystem)
     {
@@ -46,7 +48,9 @@ public class AbpStringLocalizerFactory : IStringLocalizerFactory
         _files = new CompositeFileProvider(fileSystem.Value.FileSets);
     }
 
-    public IStringLocalizer Create(Type resourceSource)
+    public IStringLocalizer Create(Type resourceSource) => _localizers.GetOrAdd(resourceSource, Load);
+
+    private IStringLocalizer Load(Type resourceSource)
     {
         var texts = new Dictionary<string, string>();
         if (_options.Resources.TryGetValue(resourceSource, out var resource))
