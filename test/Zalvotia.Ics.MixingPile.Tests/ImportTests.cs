@@ -25,7 +25,7 @@ public class ImportTests : IClassFixture<MixingPileWebFactory>
 
         Assert.Equal(HttpStatusCode.OK, response.StatusCode);
         Assert.Contains("导入完成", WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync()));
-        var records = await browser.GetFromJsonAsync<List<MixingPileRecordDto>>("/api/ics/mixing-pile/mixing-pile-record");
+        var records = await ListAsync(browser);
         Assert.Equal(new[] { "A-1", "A-2", "B-3", "B-4" }, records.Where(r => r.EquipmentCode == "IMP-1").Select(r => r.PileNo).Order());
         var pile = records.First(r => r.PileNo == "B-4");
         Assert.Equal((12f, 2f, 11.5f, 9.5f, 3, 0.55f), (pile.Length, pile.EmptyStirDepth, pile.SumDepth2, pile.SumDepth, pile.RepeatNumber, pile.WaterCementRatio));
@@ -42,7 +42,7 @@ public class ImportTests : IClassFixture<MixingPileWebFactory>
         var response = await ImportAsync(browser, "");
 
         Assert.Equal("设备编码不能为空", await response.Content.ReadAsStringAsync());
-        var records = await browser.GetFromJsonAsync<List<MixingPileRecordDto>>("/api/ics/mixing-pile/mixing-pile-record");
+        var records = await ListAsync(browser);
         Assert.DoesNotContain(records, r => string.IsNullOrEmpty(r.EquipmentCode));
     }
 
@@ -62,7 +62,7 @@ public class ImportTests : IClassFixture<MixingPileWebFactory>
             return 0;
         });
         var browser = _factory.CreateBrowser();
-        var id = (await browser.GetFromJsonAsync<List<MixingPileRecordDto>>("/api/ics/mixing-pile/mixing-pile-record")).Single(r => r.PileNo == "G-1").Id;
+        var id = (await ListAsync(browser)).Single(r => r.PileNo == "G-1").Id;
 
         var record = await browser.GetFromJsonAsync<MixingPileRecordWithDetailsDto>($"/api/ics/mixing-pile/mixing-pile-record/{id}");
 
@@ -82,6 +82,9 @@ public class ImportTests : IClassFixture<MixingPileWebFactory>
         Assert.All(record.Details.Where(d => d.DownUpStatus == MixingPileRunState.Up && d.Depth + 0.25f <= 0.5f), d => Assert.Equal(0, d.Ashquantity));
         Assert.Equal(record.Details[3].Pulpvolume / 0.25, record.Details[3].Flow, 0.1);
     }
+
+    private static Task<List<MixingPileRecordDto>> ListAsync(HttpClient browser) =>
+        browser.GetFromJsonAsync<List<MixingPileRecordDto>>("/api/ics/mixing-pile/mixing-pile-record");
 
     private static async Task<HttpResponseMessage> ImportAsync(HttpClient browser, string equipmentCode)
     {

@@ -105,8 +105,7 @@ public class MixingPileRecordAppService : IMixingPileRecordAppService, ITransien
 
     public virtual async Task<MixingPileRecordWithDetailsDto> GetAsync(Guid id)
     {
-        var record = await _dbContext.MixingPileRecords.Include(r => r.Details).FirstAsync(r => r.Id == id);
-        record.Details = record.Details.OrderBy(x => x.RecordTime).ToList();
+        var record = await _dbContext.MixingPileRecords.Include(r => r.Details.OrderBy(x => x.RecordTime)).FirstAsync(r => r.Id == id);
         var dto = _objectMapper.Map<MixingPileRecord, MixingPileRecordWithDetailsDto>(record);
         var client = await _dbContext.MixingPileClients.FirstOrDefaultAsync(c => c.Code == record.EquipmentCode);
         dto.Client = client == null ? null : _objectMapper.Map<MixingPileClient, MixingPileClientDto>(client);
