@@ -100,7 +100,7 @@ public class MixingPileMenuContributor : IMenuContributor
         if (permImport)
         {
             group.AddItem(new ApplicationMenuItem(
-                "MixingPile.MixingPileRecord",
+                "MixingPile.PLImport",
                 l["Menu:MixingPileRecordImport"],
                 $"/MixingPile/Records/MixingPileRecord/PLImport"));
         }

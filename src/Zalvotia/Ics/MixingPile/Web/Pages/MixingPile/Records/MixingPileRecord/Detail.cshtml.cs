@@ -632,7 +632,7 @@ namespace Zalvotia.Ics.MixingPile.Web.Pages.MixingPile.Records.MixingPileRecord
                         <div class="bot">
                             <div class="hole hole_1"></div>
                             <div class="depth_design">
-                                实际桩长 <span style="font-size: 14px; font-weight: bold; color: rgb(77, 188, 230);">{{mixingPileRecord.sumDepth2}}</span> m
+                                实际桩长 <span style="font-size: 14px; font-weight: bold; color: rgb(77, 188, 230);">{{mixingPileRecord.sumDepth}}</span> m
                             </div>
                         </div>
                     </div>

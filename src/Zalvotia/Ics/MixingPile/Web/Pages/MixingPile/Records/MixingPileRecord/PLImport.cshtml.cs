@@ -66,10 +66,17 @@ public class PLImportModel : MixingPilePageModel
             await file.CopyToAsync(stream);
         }
         
-        await _service.GenerateRecordsAsync(new GenerateRecordsDto()
+        try
         {
-            GenerateRecords = GetExcelData(filePath)
-        });
+            await _service.GenerateRecordsAsync(new GenerateRecordsDto()
+            {
+                GenerateRecords = GetExcelData(filePath)
+            });
+        }
+        finally
+        {
+            System.IO.File.Delete(filePath);
+        }
 
         return Page();
     }
@@ -78,7 +85,7 @@ public class PLImportModel : MixingPilePageModel
     {
         using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read))
         {
-            IWorkbook workbook = WorkbookFactory.Create(file); //.xls和.xlsx都可用
+            using IWorkbook workbook = WorkbookFactory.Create(file); //.xls和.xlsx都可用
             ISheet sheet = workbook.GetSheetAt(0);
             IRow titleRow = sheet.GetRow(0);
             int firstRow = 1;
@@ -136,8 +143,8 @@ public class PLImportModel : MixingPilePageModel
         rd.DesignStakeLong = GetFloat(row, 3);
         rd.AirMixDepth = GetFloat(row, 4);
         
-        rd.DesignMAsh = Convert.ToSingle(GetCellString(row, 5)
-            .Replace("kg/m",""));
+        var designMAsh = GetCellString(row, 5).Replace("kg/m","");
+        rd.DesignMAsh = string.IsNullOrWhiteSpace(designMAsh) ? 0 : Convert.ToSingle(designMAsh);
         rd.RepeatNumber = GetInt(row, 6);
         rd.ConstructionStakeLong = GetFloat(row, 7);
         rd.DesignStakeDiam = 500;
@@ -177,10 +184,13 @@ public class PLImportModel : MixingPilePageModel
         switch (cell.CellType)
         {
             case CellType.Numeric: // 数值型
+            case CellType.Formula: // 公式型
                 if (NPOI.SS.UserModel.DateUtil.IsCellDateFormatted(cell))
                 {
                     return cell.DateCellValue.Value;
                 }
+                return DateTime.MinValue;
+            case CellType.Blank: // 空白
                 return DateTime.MinValue;
             default:
                 return Convert.ToDateTime(cell.StringCellValue);
