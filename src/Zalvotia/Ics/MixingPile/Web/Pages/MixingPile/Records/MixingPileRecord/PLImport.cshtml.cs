@@ -46,8 +46,8 @@ public class PLImportModel : MixingPilePageModel
             throw new UserFriendlyException("file.FileName==null");
         }
         
-        var xwx = Path.GetExtension(file.FileName)?.ToLower();
-        if (string.IsNullOrEmpty(xwx))
+        var extension = Path.GetExtension(file.FileName)?.ToLower();
+        if (string.IsNullOrEmpty(extension))
         {
             throw new UserFriendlyException("文件无法识别！");
         }
@@ -59,7 +59,7 @@ public class PLImportModel : MixingPilePageModel
             Directory.CreateDirectory(path);
         }
 
-        var fileName = $"{Guid.NewGuid()}.{xwx}";
+        var fileName = $"{Guid.NewGuid()}.{extension}";
         var filePath = path + fileName;
         await using (var stream = new FileStream(filePath, FileMode.Create))
         {
@@ -118,7 +118,7 @@ public class PLImportModel : MixingPilePageModel
                 }
                 else
                 {
-                    lastDateTime = lastDateTime.AddMinutes(random.Next(30, 60)).AddSeconds(random.Next(0, 59));;
+                    lastDateTime = lastDateTime.AddMinutes(random.Next(30, 60)).AddSeconds(random.Next(0, 59));
                 }
 
                 var rd1 = GetRecordDto(row);
@@ -185,7 +185,7 @@ public class PLImportModel : MixingPilePageModel
         {
             case CellType.Numeric: // 数值型
             case CellType.Formula: // 公式型
-                if (NPOI.SS.UserModel.DateUtil.IsCellDateFormatted(cell))
+                if (DateUtil.IsCellDateFormatted(cell))
                 {
                     return cell.DateCellValue.Value;
                 }
@@ -214,7 +214,7 @@ public class PLImportModel : MixingPilePageModel
             case CellType.String: // 字符串型
                 return Convert.ToDouble(cell.StringCellValue);
             default:
-                throw new UserFriendlyException($"CellType={cell.CellType.ToString()}");;
+                throw new UserFriendlyException($"CellType={cell.CellType}");
         }
     }
 
