@@ -55,10 +55,10 @@ namespace Zalvotia.Ics.MixingPile.Web.Pages.MixingPile.Records.MixingPileRecord
 
         public override async Task ExecuteAsync()
         {
-            Layout = IcsMixingPileWebExtensions.GetVueApplicationLayout(ThemeManager.CurrentTheme);
-            PageLayout.Content.Title =                      "详情";
+            Layout = ThemeManager.CurrentTheme.GetVueApplicationLayout();
+            PageLayout.Content.Title = "详情";
 
-            this.ViewBag.FluidLayout = true;
+            ViewBag.FluidLayout = true;
 
             DefineSection("scripts", async () =>
             {
