@@ -22,7 +22,7 @@ public class MixingPileMenuContributor : IMenuContributor
     {
         var l = context.GetLocalizer<MixingPileResource>();
 
-        var group = new ApplicationMenuItem("MixingPile", l["Menu:MixingPile"]);
+        var group = new ApplicationMenuItem(MixingPileMenus.Prefix, l["Menu:MixingPile"]);
 
         //MixingPileDashboard
         var permMixingPileDashboard = await context.IsGrantedAsync(
@@ -30,9 +30,9 @@ public class MixingPileMenuContributor : IMenuContributor
         if (permMixingPileDashboard)
         {
             group.AddItem(new ApplicationMenuItem(
-                "MixingPile.MixingPileDashboard",
+                MixingPileMenus.MixingPileDashboard,
                 l["Menu:MixingPileDashboard"],
-                $"/MixingPile/Dashboard"));
+                "/MixingPile/Dashboard"));
         }
         //MixingPileRealTime
         var permMixingPileRealTime = await context.IsGrantedAsync(
@@ -40,9 +40,9 @@ public class MixingPileMenuContributor : IMenuContributor
         if (permMixingPileRealTime)
         {
             group.AddItem(new ApplicationMenuItem(
-                "MixingPile.MixingPileRealTime",
+                MixingPileMenus.MixingPileRealTime,
                 l["Menu:MixingPileRealTime"],
-                $"/MixingPile/Records/MixingPileRealTime"));
+                "/MixingPile/Records/MixingPileRealTime"));
         }
         //MixingPileRecord
         var permMixingPileRecord = await context.IsGrantedAsync(
@@ -50,9 +50,9 @@ public class MixingPileMenuContributor : IMenuContributor
         if (permMixingPileRecord)
         {
             group.AddItem(new ApplicationMenuItem(
-                "MixingPile.MixingPileRecord",
+                MixingPileMenus.MixingPileRecord,
                 l["Menu:MixingPileRecord"],
-                $"/MixingPile/Records/MixingPileRecord"));
+                "/MixingPile/Records/MixingPileRecord"));
         }
         //MixingPileWarningInfo
         var permMixingPileWarningInfo = await context.IsGrantedAsync(
@@ -60,9 +60,9 @@ public class MixingPileMenuContributor : IMenuContributor
         if (permMixingPileWarningInfo)
         {
             group.AddItem(new ApplicationMenuItem(
-                "MixingPile.MixingPileWarningInfo",
+                MixingPileMenus.MixingPileWarningInfo,
                 l["Menu:MixingPileWarningInfo"],
-                $"/MixingPile/Records/AlarmRecord"));
+                "/MixingPile/Records/AlarmRecord"));
         }
         //MixingPileDayReport
         var permMixingPileDayReport = await context.IsGrantedAsync(
@@ -70,9 +70,9 @@ public class MixingPileMenuContributor : IMenuContributor
         if (permMixingPileDayReport)
         {
             group.AddItem(new ApplicationMenuItem(
-                "MixingPile.MixingPileDayReport",
+                MixingPileMenus.MixingPileDayReport,
                 l["Menu:MixingPileDayReport"],
-                $"/MixingPile/Records/MixingPileDayReport"));
+                "/MixingPile/Records/MixingPileDayReport"));
         }
 
         //MixingPileClient
@@ -81,9 +81,9 @@ public class MixingPileMenuContributor : IMenuContributor
         if (permMixingPileClient)
         {
             group.AddItem(new ApplicationMenuItem(
-                "MixingPile.MixingPileClient",
+                MixingPileMenus.MixingPileClient,
                 l["Menu:MixingPileClient"],
-                $"/MixingPile/Clients/MixingPileClient"));
+                "/MixingPile/Clients/MixingPileClient"));
         }
         
         //Setting
@@ -91,8 +91,8 @@ public class MixingPileMenuContributor : IMenuContributor
             "MixingPile.MixingPileClient");
         if (permMixingPileSetting)
         {
-            group.AddItem(new ApplicationMenuItem("MixingPile.MixingPileProjectInfoSetting", "项目信息管理",
-                $"/MixingPile/ProjectInfoSetting"));
+            group.AddItem(new ApplicationMenuItem(MixingPileMenus.MixingPileProjectInfoSetting, "项目信息管理",
+                "/MixingPile/ProjectInfoSetting"));
         }
         //导入
         var permImport = await context.IsGrantedAsync(
@@ -100,9 +100,9 @@ public class MixingPileMenuContributor : IMenuContributor
         if (permImport)
         {
             group.AddItem(new ApplicationMenuItem(
-                "MixingPile.PLImport",
+                MixingPileMenus.PLImport,
                 l["Menu:MixingPileRecordImport"],
-                $"/MixingPile/Records/MixingPileRecord/PLImport"));
+                "/MixingPile/Records/MixingPileRecord/PLImport"));
         }
 
         if (group.Items.Any())
