@@ -131,7 +131,6 @@ public class PLImportModel : MixingPilePageModel
                 rd2.StartTime = rd1.StartTime;
                 records.Add(rd2);
             }
-            workbook.Close();
             return records;
         }
     }
